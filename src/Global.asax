@@ -1,0 +1,1 @@
+<%@ Application Inherits="web.Global" Language="C#" %>

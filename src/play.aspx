@@ -1,0 +1,1 @@
+<%@ Page Language="C#" CodeBehind="play.aspx.cs" Inherits="web.play" %>
