@@ -46,9 +46,11 @@ namespace web
                     Response.Write("<script>alert('done'); history.back(); </script>");
                     Response.Redirect("/index.aspx");
                 }
-                catch (Exception ex)
+                catch (Exception ex) when (!(ex is System.Threading.ThreadAbortException))
                 {
-                    Response.Write(ex);
+                    con.Close();
+                    System.Diagnostics.Trace.TraceError(ex.ToString());
+                    errorID.Text = "Registration failed !";
                 }
             }
 
